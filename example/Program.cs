@@ -34,6 +34,7 @@ public static class Program
     public static void Play(string line)
     {
         var words = line.Split(' ');
+        var other = GameObject.Find(line);
         if (words.Length == 2 && float.TryParse(words[0], out var horizontal) && float.TryParse(words[1], out var vertical))
             (Input.axes["Horizontal"], Input.axes["Vertical"]) = (horizontal, vertical);
         else if (words[0] == "jugar" && int.TryParse(words[^1], out var level))
@@ -42,8 +43,8 @@ public static class Program
             Input.keyDown = KeyCode.P;
         else if (line == "musica")
             sonido2.FuincionMusica();
-        else if (GameObject.Find(line) != null)
-            Engine.Collide(GameObject.Find("Pelota"), GameObject.Find(line));
+        else if (other != null)
+            Engine.Collide(GameObject.Find("Pelota"), other);
         else if (line != "")
             Console.WriteLine($"No object named {line}");
         Engine.Frame(0.5f);
