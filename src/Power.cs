@@ -18,7 +18,7 @@ public class Power : MonoBehaviour
     {
         // The pickup lasts 3 seconds of scaled time; a repeated pickup does not restart the timer.
         if(power){
-                tiempo += 1 * Time.deltaTime;
+                tiempo += Time.deltaTime;
 
         }
         if(tiempo >= 3f){
